@@ -72,7 +72,7 @@ public class EnemigoA : MonoBehaviour
 
         if (other.tag == "Nave")
         {
-            BalaEnemigo.GameOver = true;
+            Nave.GameOver = true;
         }
 
         if (other.tag == "GameOver")

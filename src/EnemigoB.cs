@@ -67,7 +67,7 @@ public class EnemigoB : MonoBehaviour
 
         if (other.tag == "Nave")
         {
-            BalaEnemigo.GameOver = true;
+            Nave.GameOver = true;
         }
 
         if (other.tag == "GameOver")

@@ -76,7 +76,7 @@ public class EnemigoF : MonoBehaviour
 
         if(other.tag == "Nave")
         {
-            BalaEnemigo.GameOver = true;
+            Nave.GameOver = true;
         }
 
         if(other.tag == "GameOver")

@@ -122,6 +122,7 @@ public class Nave : MonoBehaviour
         {
             GameOver = false;
             muerto = true;
+            animnave = true;
             MuerteNave++;
             StartCoroutine(Muerte());
         }

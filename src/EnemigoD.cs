@@ -21,9 +21,9 @@ public class EnemigoD : MonoBehaviour
         if (disparoD == 0)
             { StartCoroutine(enemigosD()); }
         if (disparoD == 1)
-            { StartCoroutine(enemigosDD()); }
+            { StartCoroutine(enemigosDD()); StartCoroutine(disparo()); }
         if (disparoD == 2)
-            { StartCoroutine(enemigosDDD()); }
+            { StartCoroutine(enemigosDDD()); StartCoroutine(disparo2()); }
     }
 
     void Update()

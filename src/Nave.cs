@@ -58,8 +58,8 @@ public class Nave : MonoBehaviour
             Round1.enabled = true;
             StartCoroutine(ronda1N1());
 
-            cont = PlayerPrefs.GetInt("contbalas");
-            cont2 = PlayerPrefs.GetInt("contbombas");
+            cont = PlayerPrefs.GetInt("contbalas", cont);
+            cont2 = PlayerPrefs.GetInt("contbombas", cont2);
 
             MuerteNave = 0;
             vida1.SetActive(true);
@@ -72,8 +72,8 @@ public class Nave : MonoBehaviour
 
             rondaNivel2=1;         
             entero= PlayerPrefs.GetInt("punt");
-            cont = PlayerPrefs.GetInt("contbalas");
-            cont2 = PlayerPrefs.GetInt("contbombas");
+            cont = PlayerPrefs.GetInt("contbalas", cont);
+            cont2 = PlayerPrefs.GetInt("contbombas", cont2);
             StartCoroutine(Ronda1N2());
             level3 = 2;
             PlayerPrefs.SetInt("level2", level2);
@@ -92,8 +92,8 @@ public class Nave : MonoBehaviour
             
             rondaNivel3 =1;         
             entero = PlayerPrefs.GetInt("punt");
-            cont = PlayerPrefs.GetInt("contbalas");
-            cont2 = PlayerPrefs.GetInt("contbombas");
+            cont = PlayerPrefs.GetInt("contbalas", cont);
+            cont2 = PlayerPrefs.GetInt("contbombas", cont2);
             StartCoroutine(Ronda1N3());
             level3 = 1;
             PlayerPrefs.SetInt("level3", level3);
@@ -310,6 +310,7 @@ public class Nave : MonoBehaviour
         }
         if (rondaNivel3 == 5 && enemigo >= 50)
         {
+            rondaNivel3 = 0;
             PlayerPrefs.SetInt("contbalas", cont);
             PlayerPrefs.SetInt("contbombas", cont2);
             PlayerPrefs.Save();

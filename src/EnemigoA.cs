@@ -63,6 +63,7 @@ public class EnemigoA : MonoBehaviour
         if ((other.tag == "Bomba") && !destroyed)
         {
             m_animator.SetBool("MuerteA", true);
+            destroyed = !destroyed;
 
             StartCoroutine(eliminarenemigos());
 

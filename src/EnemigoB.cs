@@ -51,6 +51,7 @@ public class EnemigoB : MonoBehaviour
         if ((other.tag == "Bomba") && !destroyed)
         {
             m_animator.SetBool("MuerteB", true);
+            destroyed = !destroyed;
             StartCoroutine(eliminarenemigos());
             Nave.entero += 5;
             Nave.enemigo++;

@@ -61,6 +61,7 @@ public class EnemigoC : MonoBehaviour
         if ((other.tag == "Bomba") && !destroyed)
         {
             m_animator.SetBool("MuerteC", true);
+            destroyed = !destroyed;
             StartCoroutine(eliminarenemigos());
             Nave.entero += 5;
             Nave.enemigo++;

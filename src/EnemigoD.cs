@@ -47,6 +47,7 @@ public class EnemigoD : MonoBehaviour
         if ((other.tag == "Bomba") && !destroyed)
         {
             m_animator.SetBool("MuerteD", true);
+            destroyed = !destroyed;
             StartCoroutine(eliminarenemigos());
             Nave.entero += 5;
             Nave.enemigo++;

@@ -59,6 +59,7 @@ public class EnemigoE : MonoBehaviour
         if(other.tag == "Bomba" && !destroyed)
         {
             m_animator.SetBool("MuerteE", true);
+            this.destroyed = !destroyed;
             StartCoroutine(eliminarenemigos());
             Nave.entero += 5;
             Nave.enemigo++;

@@ -69,6 +69,7 @@ public class EnemigoF : MonoBehaviour
         if(other.tag == "Bomba" && !destroyed)
         {
             m_animator.SetBool("MuerteF", true);
+            this.destroyed = !destroyed;
             StartCoroutine(eliminarenemigos());
             Nave.entero += 5;
             Nave.enemigo++;

@@ -29,7 +29,7 @@ public class Nave : MonoBehaviour
         Xmin = -9.5f * (aspectRatio/targetaspectRatio);
         Xmax = 9.5f * (aspectRatio/targetaspectRatio);
 
-        VidaBoss = 4.7f * (1080 / Screen.height);
+        VidaBoss = 4.7f * (1080f / Screen.height);
         level2 = PlayerPrefs.GetInt("level2");
         level3 = PlayerPrefs.GetInt("level3");
         level4 = PlayerPrefs.GetInt("level4");
@@ -84,7 +84,7 @@ public class Nave : MonoBehaviour
             vida1.SetActive(true);
             vida2.SetActive(true);
             vida3.SetActive(true);       
-            VidaBoss =8f* (1080 / Screen.height);
+            VidaBoss =8f* (1080f / Screen.height);
         }
         if (nombre == "Level3")
         {
@@ -207,7 +207,6 @@ public class Nave : MonoBehaviour
         }
         if (rondaNivel2 == 1 && enemigo >= 15 && bloque1 == true)
         {
-            entero = PlayerPrefs.GetInt("punt");
             StartCoroutine(Ronda2N2());
             rondaNivel2 = 2;
             enemigo = 0;
@@ -365,7 +364,7 @@ public class Nave : MonoBehaviour
     }
     void FixedUpdate()     //Fisica de movimiento de la nave por medio del giroscopio del movil.
     {
-        transform.Translate(Input.acceleration.x, transform.position.y, transform.position.z);
+        transform.Translate(Input.acceleration.x, 0f, 0f);
         Vector3 movement = new Vector3(Input.acceleration.x, 0.0f, 0.0f);  
         rb.velocity = movement * speed;
         rb.position = new Vector3(Mathf.Clamp(rb.position.x, Xmin, Xmax), Mathf.Clamp(rb.position.y, boundary.zMin, boundary.zMax), 0.0f);

@@ -48,6 +48,7 @@ public class Serpiente : MonoBehaviour
         if ((other.tag == "Bomba") && !destroyed)
         {
             m_animator.SetBool("MuerteH", true);
+            destroyed = !destroyed;
             StartCoroutine(eliminarenemigos());
             Nave.entero += 5;
             Nave.enemigo++;

@@ -28,6 +28,22 @@ public class EnemigosTests : Partida
         Assert.DoesNotContain(otro, PlayerLoop.Objects);
     }
 
+    // A bomb, then a bomb and a shot before it is gone: one kill, the bomb's points.
+    [Theory]
+    [InlineData("enemigoA")] [InlineData("enemigoB")] [InlineData("enemigoC")] [InlineData("enemigoD")]
+    [InlineData("enemigoE")] [InlineData("enemigoF")] [InlineData("serpiente")]
+    public void UnEnemigoAlcanzadoPorUnaBombaSoloCuentaUnaVez(string prefab)
+    {
+        Cargar("Prueba");
+        var enemigo = Crear((GameObject)typeof(Nave).GetField(prefab).GetValue(nave), 0f, 4f);
+        var bomba = Crear(nave.shotbomba.gameObject).GetComponent<Collider>();
+        int bajas = Nave.enemigo;
+        enemigo.SendMessage("OnTriggerEnter", bomba);
+        enemigo.SendMessage("OnTriggerEnter", bomba);
+        Disparar(enemigo);
+        Assert.Equal((5, bajas + 1), (Nave.entero, Nave.enemigo));
+    }
+
     // Steps are 0.5 across and 0.2 down, one a second, with a pause of 2 s at 0, 1 s at 1 (none for A), none at 2.
     [Theory]
     [InlineData('A', 0, 2)] [InlineData('A', 1, 6)] [InlineData('A', 2, 6)]

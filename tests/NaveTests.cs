@@ -86,6 +86,10 @@ public class NaveTests : Partida
         Cargar("Scene_Game");
         Hacer("tilt -0.5", "wait 1");
         Assert.Equal(-7.125f, nave.transform.position.x, 3);
+
+        nave.transform.position = new Vector3(0f, -3f, 0f);
+        Hacer("wait 0.1");
+        Assert.Equal(-3f, nave.transform.position.y, 3);
     }
 
     [Fact]

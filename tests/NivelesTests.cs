@@ -41,31 +41,38 @@ public class NivelesTests : Partida
     }
 
     [Fact]
-    public void ElJefeDelNivel2CaeA30Golpes()
+    public void ElJefeDelNivel2CaeA30GolpesYSeGuardanLosPuntosDeTodasLasRondas()
     {
+        Screen.height = 1440;
         Rondas("Level2", new[] { 15, 15, 15, 15, 20, 20 });
         PlayerLoop.Run(3.1f);
         var jefe = Escena.Buscar("Boss2");
+        float vida = nave.Vida.transform.position.y;
         for (int i = 0; i < 29; i++)
             Disparar(jefe);
         PlayerLoop.Run(1.1f);
+        Assert.Equal(vida - 6f, nave.Vida.transform.position.y, 3);
         Assert.Contains(jefe, PlayerLoop.Objects);
         Assert.False(nave.nextlevel.enabled);
         Disparar(jefe);
         PlayerLoop.Run(1.02f);
         Assert.DoesNotContain(jefe, PlayerLoop.Objects);
         Assert.True(nave.nextlevel.enabled);
+        Assert.Equal(1300, PlayerPrefs.GetInt("punt"));
     }
 
     [Fact]
     public void ElFinDelNivel3MuestraElCartelUnaVezYLoQuitaUnSegundoDespues()
     {
+        Screen.height = 2160;
         Rondas("Level3", new[] { 25, 25, 25, 25, 25, 25, 25, 25 });
         PlayerLoop.Run(3.1f);
         var jefe = Escena.Buscar("Boss3");
+        float vida = nave.Vida.transform.position.y;
         for (int i = 0; i < 50; i++)
             Disparar(jefe);
         PlayerLoop.Run(1.02f);
+        Assert.Equal(vida - 2.35f, nave.Vida.transform.position.y, 3);
         Assert.True(nave.nextlevel.enabled);
         PlayerLoop.Run(1f);
         Assert.False(nave.nextlevel.enabled);

@@ -17,6 +17,7 @@ public abstract class Partida
         PlayerPrefs.DeleteAll();
         Random.InitState(7);
         Screen.width = 1920;
+        Screen.height = 1080;
         Input.acceleration = new Vector3(0f, 0f, 0f);
         Nave.entero = 0;
     }

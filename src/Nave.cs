@@ -23,7 +23,7 @@ public class Nave : MonoBehaviour
     public static bool ronda = true;
     private void Awake()        //Calculo de los limites de la pantalla
     {
-        float aspectRatio = (float)Screen.width / (float)Screen.height;  
+        float aspectRatio = (float)Screen.width / Screen.height;  
         float targetaspectRatio = 16.0f / 9.0f;
 
         Xmin = -9.5f * (aspectRatio/targetaspectRatio);

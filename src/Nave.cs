@@ -45,8 +45,6 @@ public class Nave : MonoBehaviour
         DestruyeLadrillo2 = 0;
         DestruyeLadrillo3 = 0;
         GameOver = false;
-        Rigidbody rb;
-        rb = GetComponent<Rigidbody>();
         StartCoroutine(RecargarBalas());
         Scene escena = SceneManager.GetActiveScene(); //Dependiendo del nivel seleccionado, se empezara por un punto u otro 
         string nombre = escena.name;
